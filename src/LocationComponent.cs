@@ -134,10 +134,10 @@ public class LocationComponent : LocationBase {
                 pos.x += offset;
                 break;
 
-            // Both axes are decreased here, so with offset 10 a bottom-right corner at (100, 0)
-            // gives (90, -10), not (110, -10).
+            // Bottom-right moves right and down, so with offset 10 a corner at (100, 0) gives
+            // (110, -10).
             case 135:   pos = BottomRight;
-                pos.x -= offset; pos.y -= offset;
+                pos.x += offset; pos.y -= offset;
                 break;
 
             case 180:   pos = BottomCentre;

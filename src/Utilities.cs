@@ -51,8 +51,9 @@ public class Utilities {
 			xmlDoc.LoadXml(textFile.text);
 		} catch(System.Exception) {
 			Debug.Log(string.Format("cannot find file {0}",filename));
+			xmlDoc = null;
 		}
-		// After a failure this is null or a partially built empty document.
+		// After a failure this is null.
 		return xmlDoc;
 	}
 

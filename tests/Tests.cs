@@ -55,9 +55,9 @@ public class Tests {
     public void PositionIsOutsideTheElementAtEachCompassAngleElseZero() {
         LocationComponent l = (LocationComponent)mSprite("Positioned", 2, 3, 4, 2).AddComponent(typeof(LocationComponent));
 
-        Assert.Equal(new Vector2[] { new Vector2(2, 5), new Vector2(5, 5), new Vector2(5, 3), new Vector2(2, 1),
+        Assert.Equal(new Vector2[] { new Vector2(2, 5), new Vector2(5, 5), new Vector2(5, 3), new Vector2(5, 1), new Vector2(2, 1),
                 new Vector2(-1, 1), new Vector2(-1, 3), new Vector2(-1, 5), Vector2.zero },
-            Array.ConvertAll(new int[] { 0, 45, 90, 180, 225, 270, 315, 360 }, angle => l.Position(angle, 1)));
+            Array.ConvertAll(new int[] { 0, 45, 90, 135, 180, 225, 270, 315, 360 }, angle => l.Position(angle, 1)));
     }
 
     [Fact]
@@ -85,13 +85,17 @@ public class Tests {
     }
 
     [Fact]
-    public void LevelDetailReadsTheLevelXml() {
+    public void LevelDetailReadsTheLevelXmlElseNull() {
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
         Directory.CreateDirectory("Resources");
         File.WriteAllText("Resources/level1.xml", "<level><name>Keep</name><mapwidth>64</mapwidth><mapheight>32</mapheight><designer>Ann</designer></level>");
         LevelDetails level = Utilities.LevelDetail("level1");
 
         Assert.Equal(new string[] { "Keep", "64", "32", "Ann", null },
             new string[] { level.Title, level.MapWidth, level.MapHeight, level.Developer, level.Description });
+        Assert.Null(Utilities.LevelDetail("missing"));
+        Assert.Contains("cannot find file missing", log.ToString());
     }
 
     [Fact]
