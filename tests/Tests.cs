@@ -13,13 +13,13 @@ public class Tests {
     private static GameObject mSprite(string name, float x, float y, float width, float height) {
         GameObject obj = new GameObject(name);
         obj.transform.position = new Vector3(x, y, 0);
-        ((SpriteRenderer)obj.AddComponent(typeof(SpriteRenderer))).bounds = new Bounds(obj.transform.position, new Vector3(width, height, 0));
+        ((SpriteRenderer)obj.AddComponent(typeof(SpriteRenderer))).bounds.size = new Vector3(width, height, 0);
         return obj;
     }
 
     private static void mCamera() {
         Camera.main = (Camera)new GameObject("Main Camera").AddComponent(typeof(Camera));
-        Camera.main.transform.position = new Vector3(1, 2, -10);
+        Camera.main.gameObject.transform.position = new Vector3(1, 2, -10);
         Camera.main.pixelRect = new Rect(0, 0, 128, 64);
         Camera.main.orthographicSize = 4;
     }
@@ -78,7 +78,7 @@ public class Tests {
     public void SelectObjectFindsTheColliderUnderThePointElseNull() {
         mCamera();
         GameObject box = new GameObject("Box");
-        ((Collider)box.AddComponent(typeof(Collider))).bounds = new Bounds(new Vector3(3, 3, 0), new Vector3(2, 2, 2));
+        ((Collider)box.AddComponent(typeof(Collider))).bounds = new Bounds { center = new Vector3(3, 3, 0), size = new Vector3(2, 2, 2) };
 
         Assert.Same(box, Utilities.SelectObject(new Vector3(80, 40, 0)));
         Assert.Null(Utilities.SelectObject(new Vector3(0, 0, 0)));

@@ -34,8 +34,6 @@ namespace UnityEngine {
 
     public struct Bounds {
         public Vector3 center, size;
-
-        public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
     }
 
     public struct Ray {
@@ -92,8 +90,6 @@ namespace UnityEngine {
 
     public class Component : Object {
         public GameObject gameObject;
-
-        public Transform transform { get { return gameObject.transform; } }
     }
 
     public class Transform : Component {
@@ -119,7 +115,7 @@ namespace UnityEngine {
 
         public Vector3 ScreenToWorldPoint(Vector3 p) {
             float scale = 2 * orthographicSize / pixelRect.height;
-            Vector3 centre = transform.position;
+            Vector3 centre = gameObject.transform.position;
             return new Vector3(centre.x + (p.x - pixelRect.x - pixelRect.width / 2) * scale,
                 centre.y + (p.y - pixelRect.y - pixelRect.height / 2) * scale, centre.z + p.z);
         }
